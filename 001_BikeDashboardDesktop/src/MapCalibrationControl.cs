@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using OpenNETCF.IO.Serial;
 using System.Xml;
 using EARTHLib;
 using BikeDashboard.Logic;

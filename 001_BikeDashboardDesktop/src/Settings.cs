@@ -20,6 +20,10 @@ namespace BikeDashboardDesktop
         public readonly string TracesFilesFolder;
         public readonly string MapsFilesFolder;
         public readonly string TrainingFilesFolder;
+        /// <summary>
+        /// Record of the renames and deletions made in the library, beside the four folders.
+        /// </summary>
+        public readonly string FileChangesFile;
 
         private static Settings currentSettings;
 
@@ -35,6 +39,7 @@ namespace BikeDashboardDesktop
             TracesFilesFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\My BikeDashboard\\My External Traces Files";
             MapsFilesFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\My BikeDashboard\\My Maps Files";
             TrainingFilesFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\My BikeDashboard\\My Training Files";
+            FileChangesFile = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\My BikeDashboard\\FileChanges.xml";
         }
 
         /// <summary>

@@ -1,71 +1,33 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using FatFingazUserInterface;
 using FatFingazUserInterface.FilesManagement;
 using FatFingazUserInterface.Keyboard;
+using TestHelpers;
 using Xunit;
 
 namespace FatFingazUserInterface.Tests
 {
     public class DialogsTests
     {
-        private static readonly MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
-
-        private static void Press(Control parent, string text)
-        {
-            onClick.Invoke(Find(parent, c => c.Text == text && c.Visible), new object[] { EventArgs.Empty });
-        }
-
-        private static Control Find(Control parent, Func<Control, bool> match)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                if (match(child))
-                    return child;
-                Control inner = Find(child, match);
-                if (inner != null)
-                    return inner;
-            }
-            return null;
-        }
-
-        /// <summary>
-        /// Runs the action on the first open form of type T once the modal loop of ShowDialog runs.
-        /// </summary>
-        private static void WhenShown<T>(Action<T> action) where T : Form
-        {
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (form == null || !form.Visible)
-                    return;
-                timer.Stop();
-                action(form);
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void KeyboardTypesLettersAndDigitsDeletesAndCloses()
         {
             FatFingazKeyboard keyboard = new FatFingazKeyboard();
-            WhenShown<FatFingazKeyboard>(k =>
+            Ui.WhenShown<FatFingazKeyboard>(k =>
             {
-                Press(k, "H");
-                Press(k, "I");
-                Press(k, "123");
-                Press(k, "4");
-                Press(k, "2");
-                Press(k, "Del");
-                Assert.Null(Find(k, c => c.Text == "H" && c.Visible));
-                Press(k, "ABC");
-                Press(k, "Z");
-                Press(k, "OK");
+                Ui.Press(k, "H");
+                Ui.Press(k, "I");
+                Ui.Press(k, "123");
+                Ui.Press(k, "4");
+                Ui.Press(k, "2");
+                Ui.Press(k, "Del");
+                Assert.Null(Ui.Find(k, c => c.Text == "H" && c.Visible));
+                Ui.Press(k, "ABC");
+                Ui.Press(k, "Z");
+                Ui.Press(k, "OK");
             });
             keyboard.ShowDialog();
 
@@ -78,13 +40,13 @@ namespace FatFingazUserInterface.Tests
         {
             FatFingazKeyboard keyboard = new FatFingazKeyboard();
             string shown = null;
-            WhenShown<FatFingazKeyboard>(k =>
+            Ui.WhenShown<FatFingazKeyboard>(k =>
             {
-                Press(k, "Del");
+                Ui.Press(k, "Del");
                 Assert.Null(k.TypedText);
                 k.TypedText = "ABCDEFGHIJKLMNO";
-                shown = Find(k, c => c is Label).Text;
-                Press(k, "OK");
+                shown = Ui.Find(k, c => c is Label).Text;
+                Ui.Press(k, "OK");
             });
             keyboard.ShowDialog();
 
@@ -94,21 +56,21 @@ namespace FatFingazUserInterface.Tests
         [Fact]
         public void YesNoBoxShowsItsTextsAndReturnsTheAnswerPressed()
         {
-            WhenShown<YesNoMessageBox>(box =>
+            Ui.WhenShown<YesNoMessageBox>(box =>
             {
-                Assert.NotNull(Find(box, c => c.Text == "Drop it"));
-                Press(box, "Keep it");
+                Assert.NotNull(Ui.Find(box, c => c.Text == "Drop it"));
+                Ui.Press(box, "Keep it");
             });
             Assert.Equal(DialogResult.Yes, YesNoMessageBox.ShowDialog("Keep this text?", FatFingazMessageBox.DefaultFont, "Keep it", "Drop it"));
 
-            WhenShown<YesNoMessageBox>(box => Press(box, "Drop it"));
+            Ui.WhenShown<YesNoMessageBox>(box => Ui.Press(box, "Drop it"));
             Assert.Equal(DialogResult.No, YesNoMessageBox.ShowDialog("Keep this text?", FatFingazMessageBox.DefaultFont, "Keep it", "Drop it"));
         }
 
         [Fact]
         public void OkBoxClosesOnOk()
         {
-            WhenShown<OkOnlyMessageBox>(box => Press(box, "OK"));
+            Ui.WhenShown<OkOnlyMessageBox>(box => Ui.Press(box, "OK"));
             OkOnlyMessageBox.ShowDialog("Done.", FatFingazMessageBox.DefaultFont);
             Assert.DoesNotContain(Application.OpenForms.OfType<OkOnlyMessageBox>(), f => f.Visible);
         }
@@ -121,7 +83,7 @@ namespace FatFingazUserInterface.Tests
             openFile.FolderPath = folder;
             openFile.FileFilter = "*";
             string[] firstPage = null, bottom = null, up = null, down = null, top = null;
-            WhenShown<FatFingazOpenFile>(dialog =>
+            Ui.WhenShown<FatFingazOpenFile>(dialog =>
             {
                 firstPage = ShownFiles(dialog);
                 PressArrow(dialog, "bBottom");
@@ -133,7 +95,7 @@ namespace FatFingazUserInterface.Tests
                 down = ShownFiles(dialog);
                 PressArrow(dialog, "bTop");
                 top = ShownFiles(dialog);
-                Press(dialog, "file03.txt");
+                Ui.Press(dialog, "file03.txt");
             });
             openFile.ShowDialog();
 
@@ -152,7 +114,7 @@ namespace FatFingazUserInterface.Tests
             FatFingazOpenFile openFile = new FatFingazOpenFile();
             openFile.FolderPath = CreateFolder(2);
             openFile.FileFilter = "*";
-            WhenShown<FatFingazOpenFile>(dialog => PressArrow(dialog, "pbCancel"));
+            Ui.WhenShown<FatFingazOpenFile>(dialog => PressArrow(dialog, "pbCancel"));
             openFile.ShowDialog();
 
             Assert.Equal(string.Empty, openFile.SelectedFile);
@@ -175,7 +137,7 @@ namespace FatFingazUserInterface.Tests
 
         private static void PressArrow(Form dialog, string name)
         {
-            onClick.Invoke(dialog.Controls[name], new object[] { EventArgs.Empty });
+            Ui.Click(dialog.Controls[name]);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace BikeDashboardDesktop.Graphs
         private void InitializeComponent()
         {
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.routeDetails1 = new BikeDashboardDesktop.Graphs.RouteDetails();
+            this.routeDetails1 = new BikeDashboardDesktop.RouteDetails();
             this.lStartTimeValue = new System.Windows.Forms.Label();
             this.lEndTimeValue = new System.Windows.Forms.Label();
             this.lEndTime = new System.Windows.Forms.Label();

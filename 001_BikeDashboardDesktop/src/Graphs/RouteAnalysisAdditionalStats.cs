@@ -5,7 +5,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms;
 using BikeDashboard.Logic;
 using BikeDashboard.Logic.Measures;
-using OpenNETCF.Desktop.Communication;
 using System.Xml.Serialization;
 
 namespace BikeDashboardDesktop.Graphs

@@ -229,6 +229,7 @@ namespace BikeDashboardDesktop.Library
                     // File.Copy without overwrite throws IOException when the folder already holds
                     // a file of that name.
                     File.Copy(openFileDialog1.FileName, fileFolderPath + "\\" + Path.GetFileName(openFileDialog1.FileName));
+                    RefreshContent();
                 }
             }
         }
