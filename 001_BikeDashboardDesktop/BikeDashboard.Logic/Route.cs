@@ -87,8 +87,6 @@ namespace BikeDashboard.Logic
         /// </summary>
         public Coordinates GetCenter()
         {
-            if (Count == 0)
-                return new Coordinates(0, 0);
             double minLatitude = double.MaxValue, maxLatitude = double.MinValue;
             double minLongitude = double.MaxValue, maxLongitude = double.MinValue;
             foreach (WayPoint point in this)
