@@ -185,11 +185,11 @@ namespace BikeDashboard.Logic
         }
 
         /// <summary>
-        /// Gradient in percent from the second point on: rise over distance times 100.
+        /// Gradient in percent from the second point on: rise over distance times 100; 0 for a segment of no length.
         /// </summary>
         public TimedValueList GetSteepnessHistory()
         {
-            return GetHistory(1, i => Rise(i) / (SegmentKilometers(i) * 1000) * 100);
+            return GetHistory(1, i => SegmentKilometers(i) > 0 ? Rise(i) / (SegmentKilometers(i) * 1000) * 100 : 0);
         }
 
         private TimedValueList GetHistory(int firstIndex, Func<int, double> valueAt)

@@ -264,7 +264,7 @@ namespace BikeDashboardDesktop
 
             if (coordinates.Count > 0)
             {
-                WriteKmlSegment(coordinates, firstAboveAverage ? Color.Green : Color.Red, writer);
+                WriteKmlSegment(coordinates, firstAboveAverage ? Color.LightGreen : Color.Red, writer);
             }
         }
 

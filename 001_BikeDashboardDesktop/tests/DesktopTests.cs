@@ -239,7 +239,7 @@ namespace BikeDashboardDesktop.Tests
                 Assert.Equal(2, files.Length);
                 XDocument speed = XDocument.Load(files[0]);
                 XDocument slope = XDocument.Load(files[1]);
-                Assert.Equal(new[] { "FF0000FF", "FF008000" }, speed.Descendants("color").Select(c => c.Value));
+                Assert.Equal(new[] { "FF0000FF", "FF90EE90" }, speed.Descendants("color").Select(c => c.Value));
                 Assert.Equal(new[] { "FF0000FF", "FF90EE90", "FF0000FF" }, slope.Descendants("color").Select(c => c.Value));
                 Assert.Equal("45.002", speed.Descendants("LookAt").Single().Element("latitude").Value);
                 Assert.Empty(slope.Descendants("LookAt"));

@@ -119,6 +119,7 @@ namespace BikeDashboardDesktop.Tests
             TimedValueList variation = route.GetAltitudeVariationHistory(Altitude.Unit.Meters);
             Assert.True(double.IsInfinity(variation[0].Value));
             Assert.Equal(2, variation.FilterOutInvalidValues().Count);
+            Assert.Equal(0, Read(Ride.Replace("45.001", "45.000")).GetSteepnessHistory()[0].Value);
         }
 
         [Fact]

@@ -68,8 +68,9 @@ namespace FatFingazUserInterface
 			e.Graphics.DrawImage(configuration.BottomLeftDefaultButtonCorner, 0, Height-configuration.BottomLeftDefaultButtonCorner.Height);
 			e.Graphics.DrawImage(configuration.BottomRightDefaultButtonCorner, Width-configuration.BottomRightDefaultButtonCorner.Width, Height-configuration.BottomRightDefaultButtonCorner.Height);
 			
-			e.Graphics.FillRectangle(configuration.DefaultButtonBackground, 0, configuration.TopLeftDefaultButtonCorner.Height, Width, Height-(configuration.TopLeftDefaultButtonCorner.Height+configuration.BottomRightDefaultButtonCorner.Height));
-			e.Graphics.FillRectangle(configuration.DefaultButtonBackground, configuration.TopLeftDefaultButtonCorner.Width, 0, Width-(configuration.TopLeftDefaultButtonCorner.Width+configuration.TopRightDefaultButtonCorner.Width), Height);
+			Brush background = color == Color.Empty ? configuration.DefaultButtonBackground : new SolidBrush(color);
+			e.Graphics.FillRectangle(background, 0, configuration.TopLeftDefaultButtonCorner.Height, Width, Height-(configuration.TopLeftDefaultButtonCorner.Height+configuration.BottomRightDefaultButtonCorner.Height));
+			e.Graphics.FillRectangle(background, configuration.TopLeftDefaultButtonCorner.Width, 0, Width-(configuration.TopLeftDefaultButtonCorner.Width+configuration.TopRightDefaultButtonCorner.Width), Height);
 
 			// The text is centred on the control. With a 200x40 button and 80x20 text, it is drawn
 			// at (60, 10).
