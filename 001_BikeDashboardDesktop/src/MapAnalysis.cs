@@ -168,7 +168,7 @@ namespace BikeDashboardDesktop
             if (this.problemWithGoogleEarth)
                 return;
 
-            string fileName = Path.GetTempFileName() + ".kml";
+            string fileName = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".kml");
             StreamWriter stream = File.CreateText(fileName);
 
             XmlWriter writer = XmlWriter.Create(stream);
@@ -196,7 +196,7 @@ namespace BikeDashboardDesktop
             if (this.problemWithGoogleEarth)
                 return;
 
-            string fileName = Path.GetTempFileName() + ".kml";
+            string fileName = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".kml");
             StreamWriter stream = File.CreateText(fileName);
 
             XmlWriter writer = XmlWriter.Create(stream);

@@ -55,11 +55,14 @@ namespace BikeDashboardDesktop
         {
             try
             {
+                if (bgImage != null) bgImage.Dispose();
                 bgImage = null;
                 // The stream is left open, since a Bitmap built from a stream needs it for the
                 // bitmap's whole lifetime.
                 bgImage = new Bitmap(openFileDialog1.OpenFile());
+                Image shownImage = this.BackgroundImage;
                 this.BackgroundImage = ResizeImage(bgImage, this.Width, this.Height);
+                if (shownImage != null) shownImage.Dispose();
             }
             catch (Exception ex)
             {
@@ -88,21 +91,22 @@ namespace BikeDashboardDesktop
             if (CoordinatesOk() == false) return;
             Library.fNameFile n = new Library.fNameFile(Settings.GetSettings().MapsFilesFolder);
             n.ShowDialog(this.Parent);
-            if (n.result == DialogResult.Cancel) return;
+            if (n.result == DialogResult.Cancel) { n.Dispose(); return; }
             string mapFilename = n.FileName;
             n.Dispose();
 
-            if (Path.GetExtension(mapFilename) != "mbd")
+            if (Path.GetExtension(mapFilename) != ".mbd")
             {
-                // A name with no extension gets one, e.g. "alps" becomes "alps.mbd".
+                // A name with no extension gets one, e.g. "alps" becomes "alps.mbd", and another
+                // extension is replaced, e.g. "alps.jpg" becomes "alps.mbd".
                 if ((Path.GetExtension(mapFilename) ?? string.Empty) == string.Empty)
                 {
                     mapFilename += ".mbd";
                 }
-            }
-            else
-            {
-                mapFilename = mapFilename.Substring(0, mapFilename.LastIndexOf(".")) + "mbd";
+                else
+                {
+                    mapFilename = mapFilename.Substring(0, mapFilename.LastIndexOf(".")) + ".mbd";
+                }
             }
             // File.Create overwrites an existing file of that name.
             Stream mapStream = File.Create(mapFilename);
@@ -110,8 +114,10 @@ namespace BikeDashboardDesktop
             mapStream.Close();
 
             // MapFileName in the description holds only the picture's file name, so the picture is
-            // copied into the same folder as the description.
-            File.Copy(backgroundImagePath, Settings.GetSettings().MapsFilesFolder + "\\" + Path.GetFileName(backgroundImagePath));
+            // copied into the same folder as the description, replacing a copy saved before. A map
+            // saved before any picture was opened has no picture to copy.
+            if (backgroundImagePath != null)
+                File.Copy(backgroundImagePath, Settings.GetSettings().MapsFilesFolder + "\\" + Path.GetFileName(backgroundImagePath), true);
 
             // Raised after both files are written; EventArgs is null.
             if (libraryUpdate != null)
@@ -235,6 +241,7 @@ namespace BikeDashboardDesktop
                 // A zero width or height would make new Bitmap throw, e.g. while the window is
                 // minimized.
                 if ((this.Width == 0) || (this.Height == 0)) return;
+                if (this.BackgroundImage != null) this.BackgroundImage.Dispose();
                 this.BackgroundImage = ResizeImage(bgImage, this.Width, this.Height);
             }
         }

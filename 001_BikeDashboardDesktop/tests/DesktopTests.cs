@@ -90,7 +90,7 @@ namespace BikeDashboardDesktop.Tests
         }
 
         [Fact]
-        public void MainWindowCreatesTheFoldersAndRecordsRenamesAndDeletions()
+        public void MainWindowCreatesTheFoldersRecordsRenamesAndDeletionsAndListsImports()
         {
             Settings settings = Settings.GetSettings();
             using (fBikeDashboard window = OpenWindow("ride.gpx"))
@@ -116,6 +116,16 @@ namespace BikeDashboardDesktop.Tests
                 Ui.Click(Ui.Field<Button>(workouts, "bRemoveFile"));
                 Assert.Empty(Directory.GetFiles(settings.WorkoutFilesFolder));
                 Assert.Empty(Ui.Field<ListView>(workouts, "listView1").Items);
+
+                string import = Path.Combine(Root, "evening.gpx");
+                File.WriteAllText(import, RouteTests.Ride);
+                Ui.WhenShown(f => f.Text == "Open", f =>
+                {
+                    Ui.Find(f, c => c is ComboBox && c.Text == string.Empty).Text = import;
+                    Ui.Press(f, "Open");
+                });
+                Ui.Click(Ui.Field<Button>(workouts, "bImportFile"));
+                Select(workouts, "evening.gpx");
             }
 
             FileChangesList changes = FileChangesList.Load(settings.FileChangesFile);
@@ -256,8 +266,6 @@ namespace BikeDashboardDesktop.Tests
                 string picture = Path.Combine(Root, "alps.png");
                 using (Bitmap bitmap = new Bitmap(40, 30))
                     bitmap.Save(picture);
-                Ui.Field<OpenFileDialog>(calibration, "openFileDialog1").FileName = picture;
-                typeof(MapCalibrationControl).GetField("backgroundImagePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(calibration, picture);
                 Ui.Field<TextBox>(calibration, "t_TL_Latitude").Text = "45.0";
                 Ui.Field<TextBox>(calibration, "t_TL_Longitude").Text = "6.0";
                 Ui.Field<TextBox>(calibration, "t_BR_Latitude").Text = "45.5";
@@ -269,19 +277,28 @@ namespace BikeDashboardDesktop.Tests
                 Assert.Empty(Directory.GetFiles(Settings.GetSettings().MapsFilesFolder));
 
                 Ui.Field<TextBox>(calibration, "t_TL_Latitude").Text = "46.0";
-                Ui.WhenShown<fNameFile>(name =>
+                Action<string> saveAs = mapName =>
                 {
-                    Ui.Field<TextBox>(name, "tNewName").Text = "alps";
-                    Ui.Press(name, "OK");
-                });
-                Ui.Click(save);
+                    Ui.WhenShown<fNameFile>(name =>
+                    {
+                        Ui.Field<TextBox>(name, "tNewName").Text = mapName;
+                        Ui.Press(name, "OK");
+                    });
+                    Ui.Click(save);
+                };
+                saveAs("bare");
+                Ui.Field<OpenFileDialog>(calibration, "openFileDialog1").FileName = picture;
+                typeof(MapCalibrationControl).GetField("backgroundImagePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(calibration, picture);
+                saveAs("alps");
+                saveAs("alps again");
 
                 string description = Path.Combine(Settings.GetSettings().MapsFilesFolder, "alps.mbd");
                 XElement map = XDocument.Load(description).Root;
                 Assert.Equal("46.0", map.Element("TopLeft").Element("Latitude").Value);
                 Assert.Equal("alps.png", map.Element("MapFileName").Value);
                 Assert.True(File.Exists(Path.Combine(Settings.GetSettings().MapsFilesFolder, "alps.png")));
-                Assert.Equal(2, Ui.Field<ListView>(Ui.Field<FilesFolder>(window, "ffMaps"), "listView1").Items.Count);
+                Assert.Equal("", XDocument.Load(Path.Combine(Settings.GetSettings().MapsFilesFolder, "bare.mbd")).Root.Element("MapFileName").Value);
+                Assert.Equal(4, Ui.Field<ListView>(Ui.Field<FilesFolder>(window, "ffMaps"), "listView1").Items.Count);
             }
         }
 
@@ -291,14 +308,15 @@ namespace BikeDashboardDesktop.Tests
             PerformanceGraphControl target = new PerformanceGraphControl();
             PerformanceGraphControl source = new PerformanceGraphControl();
             target.SetTimeBasedData(History(10, 20, 30), "Speed", Color.Blue);
-            source.SetTimeBasedData(History(100, 150, double.NaN, 200), "Altitude", Color.Red);
+            source.SetTimeBasedData(History(100, 150, double.NaN, 200), "Altitude", Color.Red, 150, Color.Green);
 
             target.AddSeries(source.DisplayedSeries);
             target.AddSeries(source.DisplayedSeries);
             target.AddSeries(target.DisplayedSeries);
 
-            Assert.Equal(2, target.DisplayedSeries.Count);
+            Assert.Equal(3, target.DisplayedSeries.Count);
             Assert.Equal(new double[] { 10, 20, 30 }, Values(target, "Altitude"));
+            Assert.Equal(new double[] { 20, 20, 20 }, Values(target, "Altitudeavg."));
             Assert.Equal(Color.Red, target.DisplayedSeries["Altitude"].Color);
         }
 

@@ -69,7 +69,7 @@ namespace BikeDashboardDesktop.Graphs
             this.chart1.Series[seriesName + "avg."].ChartType = SeriesChartType.Spline;
             this.chart1.Series[seriesName + "avg."].BorderWidth = 3;
             this.chart1.Series[seriesName + "avg."].Color = averageColor;
-            foreach (TimedValue value in values)
+            foreach (TimedValue value in values.FilterOutInvalidValues())
             {
                 this.chart1.Series[seriesName + "avg."].Points.Add(
                     new DataPoint()
@@ -149,13 +149,16 @@ namespace BikeDashboardDesktop.Graphs
 
         /// <summary>
         /// Example: a dropped series ranging 100..200 onto a target ranging 10..30 maps the value
-        /// 150 to 10 + (150 - 100) / 100 * 20 = 20.
+        /// 150 to 10 + (150 - 100) / 100 * 20 = 20. A dropped series whose values are all equal has
+        /// no range, and is drawn across the middle of the target.
         /// </summary>
         private double GetYValue(double value, double minOfCurrentGraphSeries, double maxOfCurrentGraphSeries, 
             double minOfSeriesToAdd, double maxOfSeriesToAdd)
         {
             double rangeOfCurrentGraphSeries = maxOfCurrentGraphSeries - minOfCurrentGraphSeries;
             double rangeOfSeriesToAdd = maxOfSeriesToAdd - minOfSeriesToAdd;
+            if (rangeOfSeriesToAdd == 0)
+                return minOfCurrentGraphSeries + rangeOfCurrentGraphSeries / 2;
 
             return minOfCurrentGraphSeries + (value - minOfSeriesToAdd) / rangeOfSeriesToAdd * rangeOfCurrentGraphSeries;
         }

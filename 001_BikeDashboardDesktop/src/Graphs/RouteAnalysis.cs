@@ -119,13 +119,13 @@ namespace BikeDashboardDesktop.Graphs
             if (route.Count == 0) return;
 
             tbStartTime.Minimum = 0;
-            // Ride duration in minutes, rounded by Convert.ToInt32. A ride lasting 1 h 35 min
-            // gives 95 one-minute steps.
-            tbStartTime.Maximum = System.Convert.ToInt32((route[route.Count - 1].Timestamp - route[0].Timestamp).TotalMinutes);
+            // Ride duration in minutes, rounded up so the last point stays inside the window. A ride
+            // lasting 1 h 35 min gives 95 one-minute steps, and one lasting 1 h 35 min 10 s gives 96.
+            tbStartTime.Maximum = System.Convert.ToInt32(Math.Ceiling((route[route.Count - 1].Timestamp - route[0].Timestamp).TotalMinutes));
             tbStartTime.Value = 0;
 
             tbEndTime.Minimum = 0;
-            tbEndTime.Maximum = System.Convert.ToInt32((route[route.Count - 1].Timestamp - route[0].Timestamp).TotalMinutes);
+            tbEndTime.Maximum = System.Convert.ToInt32(Math.Ceiling((route[route.Count - 1].Timestamp - route[0].Timestamp).TotalMinutes));
             tbEndTime.Value = tbEndTime.Maximum;
 
             // Called explicitly because assigning values that equal the current ones does not
