@@ -62,6 +62,7 @@ namespace FatFingazUserInterface
             currentMessageBox = new OkOnlyMessageBox(text, font);
             // Blocks until the user presses OK.
             currentMessageBox.ShowDialog();
+            currentMessageBox.Dispose();
         }
 
         private void PositionButtons()

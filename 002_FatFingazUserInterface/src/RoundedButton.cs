@@ -71,11 +71,13 @@ namespace FatFingazUserInterface
 			Brush background = color == Color.Empty ? configuration.DefaultButtonBackground : new SolidBrush(color);
 			e.Graphics.FillRectangle(background, 0, configuration.TopLeftDefaultButtonCorner.Height, Width, Height-(configuration.TopLeftDefaultButtonCorner.Height+configuration.BottomRightDefaultButtonCorner.Height));
 			e.Graphics.FillRectangle(background, configuration.TopLeftDefaultButtonCorner.Width, 0, Width-(configuration.TopLeftDefaultButtonCorner.Width+configuration.TopRightDefaultButtonCorner.Width), Height);
+			background.Dispose();
 
 			// The text is centred on the control. With a 200x40 button and 80x20 text, it is drawn
 			// at (60, 10).
 			SizeF size = e.Graphics.MeasureString(Text, Font);
-			e.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), Width/2f-(size.Width/2), Height/2f-(size.Height/2));
+			using (Brush textBrush = new SolidBrush(ForeColor))
+				e.Graphics.DrawString(Text, Font, textBrush, Width/2f-(size.Width/2), Height/2f-(size.Height/2));
 		}
 	}
 }

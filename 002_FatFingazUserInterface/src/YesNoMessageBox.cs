@@ -90,11 +90,12 @@ namespace FatFingazUserInterface
 
 		public static DialogResult ShowDialog(string questionText, System.Drawing.Font font, string yesText, string noText)
 		{
+			currentAnswer = DialogResult.None;
 			currentMessageBox = new YesNoMessageBox(questionText, font, yesText, noText);
 			currentMessageBox.AnswerClicked += new YesNoMessageBoxClickHandler(messageBox_AnswerClicked);
 			currentMessageBox.ShowDialog();
-			// If the box closes without a button click, this returns the answer left by the
-			// previous call, or None on the first call.
+			currentMessageBox.Dispose();
+			// If the box closes without a button click, this returns None.
 			return currentAnswer;
 		}
 

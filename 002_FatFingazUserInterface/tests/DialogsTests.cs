@@ -65,6 +65,9 @@ namespace FatFingazUserInterface.Tests
 
             Ui.WhenShown<YesNoMessageBox>(box => Ui.Press(box, "Drop it"));
             Assert.Equal(DialogResult.No, YesNoMessageBox.ShowDialog("Keep this text?", FatFingazMessageBox.DefaultFont, "Keep it", "Drop it"));
+
+            Ui.WhenShown<YesNoMessageBox>(box => box.Close());
+            Assert.Equal(DialogResult.None, YesNoMessageBox.ShowDialog("Keep this text?", FatFingazMessageBox.DefaultFont, "Keep it", "Drop it"));
         }
 
         [Fact]
@@ -109,14 +112,19 @@ namespace FatFingazUserInterface.Tests
         }
 
         [Fact]
-        public void OpenFileCancelReturnsNoFile()
+        public void OpenFileListsEveryFileByDefaultAndCancelReturnsNoFile()
         {
             FatFingazOpenFile openFile = new FatFingazOpenFile();
             openFile.FolderPath = CreateFolder(2);
-            openFile.FileFilter = "*";
-            Ui.WhenShown<FatFingazOpenFile>(dialog => PressArrow(dialog, "pbCancel"));
+            string[] shown = null;
+            Ui.WhenShown<FatFingazOpenFile>(dialog =>
+            {
+                shown = ShownFiles(dialog);
+                PressArrow(dialog, "pbCancel");
+            });
             openFile.ShowDialog();
 
+            Assert.Equal(new[] { "file01.txt", "file02.txt" }, shown);
             Assert.Equal(string.Empty, openFile.SelectedFile);
         }
 

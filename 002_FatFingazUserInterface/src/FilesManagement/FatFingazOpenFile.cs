@@ -76,7 +76,7 @@ namespace FatFingazUserInterface.FilesManagement
 				alphabeticalSorter = new AlphabeticalSorter();
 
 			currentIndex = 0;
-			this.FileFilter = String.Empty;
+			this.FileFilter = "*";
 
 			CalculateHeightPerButton();
 			
