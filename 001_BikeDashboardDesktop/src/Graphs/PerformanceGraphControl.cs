@@ -87,7 +87,7 @@ namespace BikeDashboardDesktop.Graphs
                 new DataPoint()
                 {
                     AxisLabel = value.Timestamp.ToString("HH:mm"),
-                    XValue = (double)value.Timestamp.Ticks,
+                    XValue = value.Timestamp.Ticks,
                     YValues = new double[] { value.Value }
                 };
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms;
@@ -27,8 +26,8 @@ namespace BikeDashboardDesktop.Graphs
             TbEndTime.Minimum = TbStartTime.Value + 1;
             // Track bar values are minutes offset from the first waypoint's timestamp, so the
             // route must contain at least one waypoint.
-            DateTime startTime = ((List<WayPoint>)route)[0].Timestamp.AddMinutes(TbStartTime.Value);
-            DateTime endTime = ((List<WayPoint>)route)[0].Timestamp.AddMinutes(TbEndTime.Value);
+            DateTime startTime = route[0].Timestamp.AddMinutes(TbStartTime.Value);
+            DateTime endTime = route[0].Timestamp.AddMinutes(TbEndTime.Value);
             LStartTimeValue.Text = startTime.ToString("HH:mm");
             LEndTimeValue.Text = endTime.ToString("HH:mm");
             Route workingRoute = route.GetBetween(startTime, endTime);

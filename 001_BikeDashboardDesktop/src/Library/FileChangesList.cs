@@ -19,8 +19,7 @@ namespace BikeDashboardDesktop.Library
             {
                 // Malformed XML makes Deserialize throw; "as" returns null for any other root
                 // type.
-                FileChangesList newList = serializer.Deserialize(reader) as FileChangesList;
-                return newList;
+                return serializer.Deserialize(reader) as FileChangesList;
             }
         }
 

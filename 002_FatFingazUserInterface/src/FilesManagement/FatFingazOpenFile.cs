@@ -87,10 +87,10 @@ namespace FatFingazUserInterface.FilesManagement
 		{
 			int heightOf320pixelsScreen = 320;
 			
-			// The division is integer division and truncates before Convert runs. A 1080 px screen
+			// The division is integer division and truncates. A 1080 px screen
 			// gives 3, so buttons are 105 px high. A 768 px screen gives 2, so 70 px. Screens
 			// under 320 px give 0-height buttons.
-			int scaleFactor = Convert.ToInt32(Screen.PrimaryScreen.Bounds.Height/heightOf320pixelsScreen);
+			int scaleFactor = Screen.PrimaryScreen.Bounds.Height/heightOf320pixelsScreen;
 			HeightPerButton *= scaleFactor;
 		}
 
