@@ -36,7 +36,7 @@ namespace BikeDashboardDesktop
         /// </summary>
         private bool geMapCentered;
         /// <summary>
-        /// Set to true when Google Earth is not installed. The shown code never clears it, so after
+        /// Set to true when Google Earth is not installed. Nothing clears it, so after
         /// that both KML buttons return early.
         /// </summary>
         private bool problemWithGoogleEarth;
@@ -372,19 +372,19 @@ namespace BikeDashboardDesktop
             List<Coordinates> coordinates = new List<Coordinates>();
             // Needs at least two points. As in WriteSpeedsInKml, this first value only decides
             // whether an empty flush happens. Flat ground (equal altitude) counts as ascent.
-            bool firstAboveAverage = !(this.route[1].Altitude >= this.route[0].Altitude);
+            bool firstAscending = !(this.route[1].Altitude >= this.route[0].Altitude);
 
             for (int i = 1; i < this.route.Count; i++)
             {
-                if (this.route[i].Altitude >= this.route[i - 1].Altitude != firstAboveAverage)
+                if (this.route[i].Altitude >= this.route[i - 1].Altitude != firstAscending)
                 {
-                    WriteKmlSegment(coordinates, firstAboveAverage?Color.Red:Color.LightGreen, writer);
+                    WriteKmlSegment(coordinates, firstAscending?Color.Red:Color.LightGreen, writer);
                     coordinates.Clear();
                 }
 
                 if (coordinates.Count == 0)
                 {
-                    firstAboveAverage = this.route[i].Altitude >= this.route[i-1].Altitude;
+                    firstAscending = this.route[i].Altitude >= this.route[i-1].Altitude;
                     coordinates.Add(this.route[i - 1].Coordinates);
                 }
 
@@ -393,7 +393,7 @@ namespace BikeDashboardDesktop
 
             if (coordinates.Count > 0)
             {
-                WriteKmlSegment(coordinates, firstAboveAverage?Color.Red:Color.LightGreen, writer);
+                WriteKmlSegment(coordinates, firstAscending?Color.Red:Color.LightGreen, writer);
             }
         }
     }

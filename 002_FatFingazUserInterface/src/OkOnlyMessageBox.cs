@@ -44,14 +44,14 @@ namespace FatFingazUserInterface
         private OkOnlyMessageBox(string text, Font font)
             : base(text, font, Color.Black)
         {
-            Paint += new PaintEventHandler(YesNoMessageBox_Paint);
+            Paint += new PaintEventHandler(OkOnlyMessageBox_Paint);
 
             InitializeComponent();
 
             PositionButtons();
         }
 
-        void YesNoMessageBox_Paint(object sender, PaintEventArgs e)
+        void OkOnlyMessageBox_Paint(object sender, PaintEventArgs e)
         {
             FatFingazMessageBox_Paint(sender, e);
             WriteText(e.Graphics);

@@ -108,7 +108,7 @@ namespace BikeDashboardDesktop.Graphs
         /// chart's first series. X values stay the same, so it still lines up in time. Only the
         /// first Y value of each point is copied.
         /// </summary>
-        private void ScaleAndAdd(Series series1)
+        private void ScaleAndAdd(Series seriesToAdd)
         {
             double maxOfCurrentGraphSeries = Double.MinValue;
             double minOfCurrentGraphSeries = Double.MaxValue;
@@ -125,7 +125,7 @@ namespace BikeDashboardDesktop.Graphs
                     maxOfCurrentGraphSeries = point.YValues[0];
             }
 
-            foreach (DataPoint point in series1.Points)
+            foreach (DataPoint point in seriesToAdd.Points)
             {
                 if (point.YValues[0] < minOfSeriesToAdd)
                     minOfSeriesToAdd = point.YValues[0];
@@ -133,13 +133,13 @@ namespace BikeDashboardDesktop.Graphs
                     maxOfSeriesToAdd = point.YValues[0];
             }
 
-            this.chart1.Series.Add(series1.Name);
-            this.chart1.Series[series1.Name].Color = series1.Color;
-            this.chart1.Series[series1.Name].ChartType = SeriesChartType.Spline;
-            this.chart1.Series[series1.Name].BorderWidth = 1;
+            this.chart1.Series.Add(seriesToAdd.Name);
+            this.chart1.Series[seriesToAdd.Name].Color = seriesToAdd.Color;
+            this.chart1.Series[seriesToAdd.Name].ChartType = SeriesChartType.Spline;
+            this.chart1.Series[seriesToAdd.Name].BorderWidth = 1;
 
-            foreach (DataPoint point in series1.Points)
-                this.chart1.Series[series1.Name].Points.Add(
+            foreach (DataPoint point in seriesToAdd.Points)
+                this.chart1.Series[seriesToAdd.Name].Points.Add(
                     new DataPoint(
                         point.XValue,
                         GetYValue(point.YValues[0], minOfCurrentGraphSeries, maxOfCurrentGraphSeries, minOfSeriesToAdd, maxOfSeriesToAdd)

@@ -36,13 +36,13 @@ namespace BikeDashboardDesktop.Graphs
             // same graph slot is always filled.
             if (route.HeartRateInfoPresent)
             {
-                TimedValueList heartRatehistory = workingRoute.GetHeartRateHistory();
-                BottomLeftGraph.SetTimeBasedData(heartRatehistory,"Hear Rate (BPM)", Color.Green);
+                TimedValueList heartRateHistory = workingRoute.GetHeartRateHistory();
+                BottomLeftGraph.SetTimeBasedData(heartRateHistory,"Hear Rate (BPM)", Color.Green);
             }
             else
             {
-                TimedValueList speedVarianceHistory = workingRoute.GetSpeedVariationHistory(Speed.GetDefaultUnit(Settings.GetSettings().MeasurementSystem));
-                BottomLeftGraph.SetTimeBasedData(speedVarianceHistory, "Speed Variation (m/s²)", Color.Green);
+                TimedValueList speedVariationHistory = workingRoute.GetSpeedVariationHistory(Speed.GetDefaultUnit(Settings.GetSettings().MeasurementSystem));
+                BottomLeftGraph.SetTimeBasedData(speedVariationHistory, "Speed Variation (m/s²)", Color.Green);
             }
             TimedValueList steepnessHistory = workingRoute.GetSteepnessHistory();
 

@@ -15,7 +15,7 @@ namespace FatFingazUserInterface.Keyboard
         /// <summary>
         /// Sends the text of a key to the keyboard.
         /// </summary>
-        protected void bOne_Click_base(object sender, EventArgs e, string value)
+        protected void bKey_Click_Base(object sender, EventArgs e, string value)
         {
             if (KeyClicked != null)
                 KeyClicked(value);

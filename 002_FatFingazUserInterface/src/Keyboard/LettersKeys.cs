@@ -48,7 +48,7 @@ namespace FatFingazUserInterface.Keyboard
         /// </summary>
         private void bLetter_Click(object sender, EventArgs e)
         {
-            bOne_Click_base(sender, e, ((RoundedButton)sender).Text);
+            bKey_Click_Base(sender, e, ((RoundedButton)sender).Text);
         }
 
         private void bDelete_Click(object sender, EventArgs e)

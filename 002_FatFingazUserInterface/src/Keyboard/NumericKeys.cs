@@ -11,22 +11,22 @@ namespace FatFingazUserInterface.Keyboard
         }
 
         /// <summary>
-        /// Every key handler passes its own text to the shared KeyPad routine bOne_Click_base, so
+        /// Every key handler passes its own text to the shared KeyPad routine bKey_Click_Base, so
         /// each key differs only in that string.
         /// </summary>
         private void bSeven_Click(object sender, EventArgs e)
         {
-            bOne_Click_base(sender, e, "7");
+            bKey_Click_Base(sender, e, "7");
         }
 
         private void bEight_Click(object sender, EventArgs e)
         {
-            bOne_Click_base(sender, e, "8");
+            bKey_Click_Base(sender, e, "8");
         }
 
         private void bNine_Click(object sender, EventArgs e)
         {
-            bOne_Click_base(sender, e, "9");
+            bKey_Click_Base(sender, e, "9");
         }
 
         /// <summary>
@@ -35,47 +35,47 @@ namespace FatFingazUserInterface.Keyboard
         /// </summary>
         private void bDash_Click(object sender, EventArgs e)
         {
-            bOne_Click_base(sender, e, "-");
+            bKey_Click_Base(sender, e, "-");
         }
 
         private void bFour_Click(object sender, EventArgs e)
         {
-            bOne_Click_base(sender, e, "4");
+            bKey_Click_Base(sender, e, "4");
         }
 
         private void bFive_Click(object sender, EventArgs e)
         {
-            bOne_Click_base(sender, e, "5");
+            bKey_Click_Base(sender, e, "5");
         }
 
         private void bSix_Click(object sender, EventArgs e)
         {
-            bOne_Click_base(sender, e, "6");
+            bKey_Click_Base(sender, e, "6");
         }
 
         private void bDot_Click(object sender, EventArgs e)
         {
-            bOne_Click_base(sender, e, ".");
+            bKey_Click_Base(sender, e, ".");
         }
 
         private void bOne_Click(object sender, EventArgs e)
         {
-            bOne_Click_base(sender, e, "1");
+            bKey_Click_Base(sender, e, "1");
         }
 
         private void bTwo_Click(object sender, EventArgs e)
         {
-            bOne_Click_base(sender, e, "2");
+            bKey_Click_Base(sender, e, "2");
         }
 
         private void bThree_Click(object sender, EventArgs e)
         {
-            bOne_Click_base(sender, e, "3");
+            bKey_Click_Base(sender, e, "3");
         }
 
         private void bZero_Click(object sender, EventArgs e)
         {
-            bOne_Click_base(sender, e, "0");
+            bKey_Click_Base(sender, e, "0");
         }
 
         /// <summary>
